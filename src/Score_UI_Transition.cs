@@ -96,13 +96,13 @@ public class Score_UI_Transition : MonoBehaviour {
     /// <summary>
     /// Resetting compansate lets the snap and badge check run again on the next slide-in.
     /// </summary>
-    void Do_Animate()
+    public void Do_Animate()
     {
         Animate = 1;
         compansate = 0;
     }
 
-    void DoNot_Animate()
+    public void DoNot_Animate()
     {
         Animate = 0;
     }

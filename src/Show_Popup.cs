@@ -38,13 +38,13 @@ public class Show_Popup : MonoBehaviour {
         
 	}
 
-    void PullDown()
+    public void PullDown()
     {
         PD = 1;
         PU = 0;
     }
 
-    void PullUp()
+    public void PullUp()
     {
         PU = 1;
         PD = 0;
