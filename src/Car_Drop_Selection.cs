@@ -156,17 +156,8 @@ public class Car_Drop_Selection : MonoBehaviour {
 				Current_Levels[i]=PlayerPrefs.GetInt(Ambulance_Level_Name,0);
 			}
 
-			// These five lines then overwrite slots 0 to 4 with ambulance 0's level (default 1),
-			// so they need at least five entries and replace what the loop just read.
+			// Ambulance 0 is owned from the start, so its level defaults to 1.
 			Current_Levels[0]=PlayerPrefs.GetInt("Ambulance_0_Level",1);
-
-			Current_Levels[1]=PlayerPrefs.GetInt("Ambulance_0_Level",1);
-
-			Current_Levels[2]=PlayerPrefs.GetInt("Ambulance_0_Level",1);
-
-			Current_Levels[3]=PlayerPrefs.GetInt("Ambulance_0_Level",1);
-
-			Current_Levels[4]=PlayerPrefs.GetInt("Ambulance_0_Level",1);
 
 
 

@@ -657,6 +657,17 @@ public class Car_Movement : MonoBehaviour
         Total_Distance = PlayerPrefs.GetInt(RuntimeServices.op_Addition(Current_Environment, "_Total_Distance"), 0);
         High_Score = PlayerPrefs.GetInt(RuntimeServices.op_Addition(Current_Environment, "_High_Score"), 0);
         Tasks_Completed = PlayerPrefs.GetInt(RuntimeServices.op_Addition(Current_Environment, "_Tasks_Completed"), 0);
+        Set_Task();
+        Petrol_Level = PlayerPrefs.GetInt("Petrol_Level", 0);
+        BC = (BoxCollider) gameObject.GetComponent(typeof(BoxCollider));
+    }
+
+    /// <summary>
+    /// Loads the task whose index is the saved tasks-completed count and draws it on the task
+    /// popup. Start and the Next_Task button both use it.
+    /// </summary>
+    public virtual void Set_Task()
+    {
         Current_Task = Tasks_Completed;
         // The saved tasks-completed count doubles as the index of the next task. It must be below
         // the length of the Distance and Duration arrays, or this lookup throws. The allowed time
@@ -666,8 +677,226 @@ public class Car_Movement : MonoBehaviour
         TS.Task_Distance = TS.Distance[Current_Task];
         TS.Task_Time = TS.Duration[Current_Task] + 10;
         TS.Calculate_Task();
-        Petrol_Level = PlayerPrefs.GetInt("Petrol_Level", 0);
-        BC = (BoxCollider) gameObject.GetComponent(typeof(BoxCollider));
+    }
+
+    /// <summary>
+    /// Each frame: the buttons under the first touch, then driving and steering while not paused,
+    /// then the task's progress, HUD digits and its end by distance or by time.
+    /// </summary>
+    public virtual void Update()
+    {
+        Script.Horn = 0;
+        Input_Touch_Left = 0;
+        Input_Touch_Right = 0;
+        if (Input.touchCount > 0)
+        {
+            x = Input.GetTouch(0).position.x;
+            y = Input.GetTouch(0).position.y;
+            Ray ray = Camera.main.ScreenPointToRay(new Vector3(x, y, 0));
+            if (Physics.Raycast(ray, out h))
+            {
+                // The horn and the touch steering act while the finger is held; the other buttons
+                // act when it is lifted over them.
+                if (Input.GetTouch(0).phase != TouchPhase.Ended && Input.GetTouch(0).phase != TouchPhase.Canceled)
+                {
+                    if (h.collider.gameObject.tag == "Horn_Light")
+                    {
+                        Script.Horn = 1;
+                        if (!Horn_Sound.audio.isPlaying)
+                            Horn_Sound.audio.Play();
+                    }
+                    else if (h.collider.gameObject.tag == "Touch_Left")
+                        Input_Touch_Left = 1;
+                    else if (h.collider.gameObject.tag == "Touch_Right")
+                        Input_Touch_Right = 1;
+                }
+                if (Input.GetTouch(0).phase == TouchPhase.Ended)
+                {
+                    if (h.collider.gameObject.tag == "Pause")
+                        Pause_Game();
+                    else if (h.collider.gameObject.tag == "Resume")
+                    {
+                        IsPause = 0;
+                        Time.timeScale = 1f;
+                        Pause_Obj.SetActive(false);
+                        Settings_Menu_Object.SetActive(false);
+                        UI.SetActive(true);
+                        rigidbody.isKinematic = false;
+                        n = 0;
+                        for (; n < ((Array)Vehicles).Length; n++)
+                            Vehicles[n].rigidbody.isKinematic = false;
+                        Horn_Obj.SetActive(true);
+                        Pause_Button.SetActive(true);
+                    }
+                    else if (h.collider.gameObject.tag == "Button_Settings")
+                        Settings_Menu_Object.SetActive(true);
+                    else if (h.collider.gameObject.tag == "Button_Close")
+                        Settings_Menu_Object.SetActive(false);
+                    else if (h.collider.gameObject.tag == "Button_Music")
+                    {
+                        // As in Menu_Main, the shown texture is the current state.
+                        if (Button_Data_Music.renderer.material.mainTexture == Tex_Data_Music_ON)
+                        {
+                            Button_Data_Music.renderer.material.mainTexture = Tex_Data_Music_OFF;
+                            PlayerPrefs.SetInt("Music_Status", 0);
+                        }
+                        else
+                        {
+                            Button_Data_Music.renderer.material.mainTexture = Tex_Data_Music_ON;
+                            PlayerPrefs.SetInt("Music_Status", 1);
+                        }
+                        PlayerPrefs.Save();
+                    }
+                    else if (h.collider.gameObject.tag == "Button_Sound")
+                    {
+                        if (Button_Data_Sound.renderer.material.mainTexture == Tex_Data_Sound_ON)
+                        {
+                            Button_Data_Sound.renderer.material.mainTexture = Tex_Data_Sound_OFF;
+                            Sound_Status = 0;
+                            AudioListener.volume = 0f;
+                        }
+                        else
+                        {
+                            Button_Data_Sound.renderer.material.mainTexture = Tex_Data_Sound_ON;
+                            Sound_Status = 1;
+                            AudioListener.volume = 1f;
+                        }
+                        PlayerPrefs.SetInt("Sound_Status", Sound_Status);
+                        PlayerPrefs.Save();
+                    }
+                    else if (h.collider.gameObject.tag == "Button_Control")
+                    {
+                        if (Input_Status == "Motion")
+                        {
+                            Input_Status = "Touch";
+                            Button_Touch_Left.SetActive(true);
+                            Button_Touch_Right.SetActive(true);
+                            Button_Data_Controls.renderer.material.mainTexture = Tex_Data_Controls_Touch;
+                        }
+                        else
+                        {
+                            Input_Status = "Motion";
+                            Button_Touch_Left.SetActive(false);
+                            Button_Touch_Right.SetActive(false);
+                            Button_Data_Controls.renderer.material.mainTexture = Tex_Data_Controls_Motion;
+                        }
+                        PlayerPrefs.SetString("Input_Status", Input_Status);
+                        PlayerPrefs.Save();
+                    }
+                    else if (h.collider.gameObject.tag == "Exit")
+                        Application.Quit();
+                    else if (h.collider.gameObject.tag == "Main_Menu")
+                    {
+                        Loading_Object.SetActive(true);
+                        Application.LoadLevel(7);
+                    }
+                    else if (h.collider.gameObject.tag == "Restart")
+                    {
+                        Loading_Object.SetActive(true);
+                        Application.LoadLevel(Current_Environment);
+                    }
+                    else if (h.collider.gameObject.tag == "Next_Task")
+                    {
+                        // The result screen drives off, then the next task starts as the first
+                        // one did.
+                        Go_Score();
+                        Go_Ambulance();
+                        Set_Task();
+                        Invoke("Apply_Torque", 2f);
+                    }
+                }
+            }
+        }
+
+        if (IsPause == 0)
+        {
+            // Speed comes from the rear wheel the way the traffic cars work theirs out.
+            Speed = Collider_RL.rpm * Collider_RL.radius / 3.14f / 1.1f;
+            Speed_Show = (int)Speed;
+            if (braking == 1 || Wheels_Freeze == 1)
+            {
+                Collider_RL.motorTorque = 0;
+                Collider_RR.motorTorque = 0;
+                Collider_RL.brakeTorque = Brake_Torque;
+                Collider_RR.brakeTorque = Brake_Torque;
+            }
+            else if (Speed_Show < Max_Speed)
+            {
+                Collider_RL.brakeTorque = 0;
+                Collider_RR.brakeTorque = 0;
+                Collider_RL.motorTorque = Torque;
+                Collider_RR.motorTorque = Torque;
+            }
+            else
+            {
+                Collider_RL.motorTorque = 0;
+                Collider_RR.motorTorque = 0;
+            }
+
+            // After a success the car eases left on its own.
+            if (Move_Left == 1)
+                steer = -Gradual_Turn;
+            else if (Input_Status == "Motion")
+                steer = Input.acceleration.x * Turn;
+            else if (Input_Touch_Left == 1)
+                steer = -Turn;
+            else if (Input_Touch_Right == 1)
+                steer = Turn;
+            else
+                steer = 0f;
+            Collider_FL.steerAngle = steer;
+            Collider_FR.steerAngle = steer;
+        }
+
+        if (Started == 1 && Showing_Score == 0)
+        {
+            miles = transform.position.z - Origin.transform.position.z;
+            Miles_Show = (int)miles;
+            Seconds += Time.deltaTime;
+            Seconds_Int = (int)Seconds;
+
+            // Each HUD row shows the last three digits of its value, e.g. speed 75 as 0,7,5.
+            Speed_Digit_3 = Speed_Show % 10;
+            Speed_Digit_2 = Speed_Show / 10 % 10;
+            Speed_Digit_1 = Speed_Show / 100 % 10;
+            ((MeshFilter) UI_Speed_01.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Speed_Digit_1];
+            ((MeshFilter) UI_Speed_02.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Speed_Digit_2];
+            ((MeshFilter) UI_Speed_03.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Speed_Digit_3];
+
+            Distance_Digit_3 = Miles_Show % 10;
+            Distance_Digit_2 = Miles_Show / 10 % 10;
+            Distance_Digit_1 = Miles_Show / 100 % 10;
+            ((MeshFilter) UI_Distance_01.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Distance_Digit_1];
+            ((MeshFilter) UI_Distance_02.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Distance_Digit_2];
+            ((MeshFilter) UI_Distance_03.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Distance_Digit_3];
+
+            Time_Digit_3 = Seconds_Int % 10;
+            Time_Digit_2 = Seconds_Int / 10 % 10;
+            Time_Digit_1 = Seconds_Int / 100 % 10;
+            ((MeshFilter) UI_Time_01.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Time_Digit_1];
+            ((MeshFilter) UI_Time_02.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Time_Digit_2];
+            ((MeshFilter) UI_Time_03.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Time_Digit_3];
+
+            Coin_Digit_3 = Coin_Script.Coins % 10;
+            Coin_Digit_2 = Coin_Script.Coins / 10 % 10;
+            Coin_Digit_1 = Coin_Script.Coins / 100 % 10;
+            ((MeshFilter) UI_Coin_01.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Coin_Digit_1];
+            ((MeshFilter) UI_Coin_02.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Coin_Digit_2];
+            ((MeshFilter) UI_Coin_03.GetComponent(typeof(MeshFilter))).mesh = UI_Number[Coin_Digit_3];
+
+            // Reaching the distance wins; passing the time first fails the task.
+            if (Miles_Show >= Task_Distance)
+                Task_Success();
+            else if (Seconds_Int > Task_Time)
+            {
+                Showing_Score = 1;
+                Task_Fail_Obj.SetActive(true);
+                Button_Next_Task.SetActive(false);
+                UI.SetActive(false);
+                braking = 1;
+                ((Traffic_Management) Traffic_Object.GetComponent(typeof(Traffic_Management))).enabled = false;
+            }
+        }
     }
 
     /// <summary>
@@ -690,7 +919,7 @@ public class Car_Movement : MonoBehaviour
         PlayerPrefs.SetInt("SS_Near_Miss", 0);
         PlayerPrefs.SetInt("Days_Completed", 0);
         PlayerPrefs.SetInt("Daily_Task_Number", 0);
-        PlayerPrefs.SetInt("Task_Coins", 300);
+        PlayerPrefs.SetInt("Daily_Task_Coins", 300);
         PlayerPrefs.SetInt("Ambulance_0_Level", 0);
         PlayerPrefs.SetInt("Ambulance_1_Level", 0);
         PlayerPrefs.SetInt("Ambulance_2_Level", 0);
@@ -891,8 +1120,8 @@ public class Car_Movement : MonoBehaviour
 
         // Lifetime-distance milestone for this environment. Bands 15000–34999, 35000–44999 and
         // 45000–64999 add coins again on every completed task while the total stays in that band.
-        // The 65000+ band fires once per environment and adds 6000 to Total_Distance rather than
-        // to coins.
+        // The 65000+ band pays 6000 coins once per environment, tracked by the
+        // "High_Total_Taken_<env>" flag.
         if (Total_Distance >= 15000 && Total_Distance < 35000)
             Total_Coins += 1000;
         else if (Total_Distance >= 35000 && Total_Distance < 45000)
@@ -904,7 +1133,7 @@ public class Car_Movement : MonoBehaviour
         {
             PlayerPrefs.SetInt(RuntimeServices.op_Addition("High_Total_Taken_", Current_Environment), 1);
             PlayerPrefs.Save();
-            Total_Distance += 6000;
+            Total_Coins += 6000;
         }
 
         // The daily task pays out once: the status is cleared in memory and in PlayerPrefs before

@@ -37,7 +37,7 @@ public class Coins_Sets_Selection : MonoBehaviour
 			Current_Set++;
 			if (Current_Set >= L)
 			{
-				Current_Set = 1;
+				Current_Set = 0;
 			}
 			UnityEngine.Object.Instantiate(Coin_Set[Current_Set], Coins_Pos.position, Coins_Pos.rotation);
 		}

@@ -48,7 +48,7 @@ public class Respawn_On_Collision : MonoBehaviour
 				BC.isTrigger=true;
 				Crash_Image.SetActive(true);
 				// Driving resumes after 1.5 seconds while the crash image hides at 1 second;
-				// nothing here clears IsHit or turns the trigger back off.
+				// Enable_Drive then clears IsHit and turns the trigger back off.
 				Invoke("Enable_Drive",1.5f);
 				Invoke("Hide_Crash_Image",1);
 				Instantiate(Crash_Sound,gameObject.transform.position,gameObject.transform.rotation);
@@ -64,6 +64,8 @@ public class Respawn_On_Collision : MonoBehaviour
 	public virtual void Enable_Drive ()
 	{
 		this.rigidbody.isKinematic=false;
+		IsHit=0;
+		BC.isTrigger=false;
 	}
 	
 	public virtual void Start ()
