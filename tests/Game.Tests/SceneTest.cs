@@ -16,6 +16,8 @@ public abstract class SceneTest : IDisposable
     {
         Scene.Reset();
         PlayerPrefs.FilePath = prefs;
+        Car_Movement.Speed = 0;
+        Respawn_On_Collision.IsHit = 0;
     }
 
     public void Dispose() => File.Delete(prefs);
