@@ -31,7 +31,13 @@ public abstract class SceneTest : IDisposable
     {
         Touch(x, y, TouchPhase.Began);
         Touch(x, y, TouchPhase.Ended);
-        Scene.Frame(0.02f);
+    }
+
+    /// <summary>Taps each button in turn.</summary>
+    protected static void Tap(params GameObject[] buttons)
+    {
+        foreach (var b in buttons)
+            Tap(b.transform.position.x, b.transform.position.y);
     }
 
     protected static void Touch(float x, float y, TouchPhase phase)
@@ -46,6 +52,7 @@ public abstract class SceneTest : IDisposable
     protected static GameObject Button(string tag, float x, float y = 0)
     {
         var go = Scene.Plain(tag, tag);
+        go.transform.localScale = new Vector3(9, 9, 1);
         go.transform.position = new Vector3(x, y, 5);
         go.AddComponent<BoxCollider>();
         return go;
