@@ -52,7 +52,7 @@ public class GarageTests : SceneTest
         landing.AddComponent<Base_Drop_Animation>().Drop_Speed = 20;
         var dust = Scene.Wire(new GameObject("Dust trigger").AddComponent<Garage_Dust_Starter>());
         dust.Dust_Smoke = dust.gameObject.AddComponent<ParticleSystem>();
-        dust.SendMessage("OnTriggerEnter", new GameObject("Ambulance", "Ambulance").AddComponent<BoxCollider>());
+        dust.SendMessage("OnTriggerEnter", Ambulance());
         Assert.True(dust.Dust_Smoke.isPlaying);
         Scene.Run(0.9f);
         Assert.False(garage.enabled);

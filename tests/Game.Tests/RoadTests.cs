@@ -5,10 +5,6 @@ using Xunit;
 /// <summary>J17 to J21: road and coins, the tunnel camera, lights, result animations and small scripts.</summary>
 public class RoadTests : SceneTest
 {
-    private static BoxCollider Ambulance() => new GameObject("Ambulance", "Ambulance").AddComponent<BoxCollider>();
-
-    private static int Spawned(string name) => Scene.Objects.Count(o => o.name == name);
-
     [Fact]
     public void J17_Passing_moves_the_next_block_ahead_with_the_next_coin_set()
     {

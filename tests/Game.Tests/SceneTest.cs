@@ -26,6 +26,11 @@ public abstract class SceneTest : IDisposable
     protected static string Shown(params GameObject[] row) =>
         string.Concat(row.Select(o => o.GetComponent<MeshFilter>().mesh.name));
 
+    protected static int Spawned(string name) => Scene.Objects.Count(o => o.name == name);
+
+    /// <summary>The player car's box, as trigger and collision messages carry it.</summary>
+    protected static BoxCollider Ambulance() => new GameObject("Ambulance", "Ambulance").AddComponent<BoxCollider>();
+
     /// <summary>A touch that begins and ends at one point, a frame each.</summary>
     protected static void Tap(float x, float y)
     {

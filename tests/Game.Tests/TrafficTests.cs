@@ -5,8 +5,6 @@ using Xunit;
 /// <summary>J11 to J16: the chosen ambulance, traffic, the horn, near misses and crashes.</summary>
 public class TrafficTests : SceneTest
 {
-    private static int Spawned(string name) => Scene.Objects.Count(o => o.name == name);
-
     private static Traffic_Management Traffic()
     {
         var car = new GameObject("Spawned", "Traffic").AsPrefab();
@@ -30,8 +28,6 @@ public class TrafficTests : SceneTest
         script.Brake = 70;
         return script;
     }
-
-    private static BoxCollider Ambulance() => new GameObject("Ambulance", "Ambulance").AddComponent<BoxCollider>();
 
     [Fact]
     public void J11_The_chosen_ambulance_gets_its_level_and_the_others_go()
