@@ -25,7 +25,6 @@ namespace UnityEngine
         public static Vector3 zero => new Vector3(0, 0, 0);
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-        public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
         public override string ToString() => $"({x:0.00}, {y:0.00}, {z:0.00})";
     }
 
@@ -34,7 +33,6 @@ namespace UnityEngine
     {
         public float x, y, z, w;
         internal Vector3 euler;
-        public static Quaternion identity => Euler(0, 0, 0);
 
         public static Quaternion Euler(float ex, float ey, float ez)
         {
@@ -69,8 +67,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider;
-        public Vector3 point;
-        public float distance;
     }
 
     public struct WheelHit
@@ -84,7 +80,6 @@ namespace UnityEngine
     {
         public Vector2 position;
         public TouchPhase phase;
-        public int fingerId;
     }
 
     public static class SleepTimeout
@@ -120,9 +115,6 @@ namespace UnityEngine
             GameObject copy = source.CopyInto(position, rotation);
             return original is Component c ? copy.GetComponent(c.GetType()) : copy;
         }
-
-        public static Object Instantiate(Object original) =>
-            Instantiate(original, Transform.Of(original).position, Transform.Of(original).rotation);
     }
 
     public class GameObject : Object
@@ -188,8 +180,6 @@ namespace UnityEngine
             foreach (var c in components.ToList())
                 Scene.Call(c, methodName, value);
         }
-
-        public void SendMessage(string methodName) => SendMessage(methodName, null);
 
         internal GameObject CopyInto(Vector3 position, Quaternion rotation)
         {
@@ -257,8 +247,6 @@ namespace UnityEngine
 
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
             Scene.Schedule(this, methodName, time, repeatRate);
-
-        public void CancelInvoke() => Scene.invokes.RemoveAll(i => i.target == this);
     }
 
     public class Transform : Component
@@ -289,7 +277,6 @@ namespace UnityEngine
             return a < 0 ? a + 360f : a;
         }
 
-        internal static Transform Of(Object o) => (o as GameObject)?.transform ?? ((Component)o).transform;
     }
 
     public class Texture : Object { }
@@ -305,8 +292,6 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public Material material = new Material();
-        public bool enabled = true;
-
         internal override Component Clone()
         {
             var r = (Renderer)base.Clone();
@@ -331,7 +316,6 @@ namespace UnityEngine
     {
         public bool isKinematic;
         public Vector3 centerOfMass;
-        public Vector3 velocity;
     }
 
     public class AudioSource : Behaviour
@@ -420,7 +404,7 @@ namespace UnityEngine
                         Math.Abs(ray.origin.y - c.y) <= box.size.y * Math.Abs(s.y) / 2 && dz < best)
                     {
                         best = dz;
-                        hit = new RaycastHit { collider = box, point = new Vector3(ray.origin.x, ray.origin.y, c.z), distance = dz };
+                        hit = new RaycastHit { collider = box };
                     }
                 }
             return hit.collider != null;
@@ -494,7 +478,6 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) => Console.WriteLine(message);
         public static void LogError(object message) => Console.Error.WriteLine(message);
     }
 
@@ -534,7 +517,6 @@ namespace UnityEngine
         public static string GetString(string key) => GetString(key, "");
         public static string GetString(string key, string defaultValue) => values.TryGetValue(key, out var v) ? v : defaultValue;
         public static void SetString(string key, string value) => values[key] = value;
-        public static bool HasKey(string key) => values.ContainsKey(key);
         public static void DeleteAll() => values.Clear();
 
         public static void Save()
