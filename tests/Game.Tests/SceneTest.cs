@@ -9,7 +9,7 @@ using Xunit;
 /// <summary>Each test starts from an empty scene and empty prefs kept in a file of its own.</summary>
 public abstract class SceneTest : IDisposable
 {
-    protected readonly Mesh[] Digits = Enumerable.Range(0, 10).Select(i => new Mesh { name = i.ToString() }).ToArray();
+    protected readonly Mesh[] Digits = Environment_Scene.Digits();
     private readonly string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
 
     protected SceneTest()
@@ -23,8 +23,7 @@ public abstract class SceneTest : IDisposable
     public void Dispose() => File.Delete(prefs);
 
     /// <summary>The digits that a row of digit objects shows, e.g. "00742".</summary>
-    protected static string Shown(params GameObject[] row) =>
-        string.Concat(row.Select(o => o.GetComponent<MeshFilter>().mesh.name));
+    protected static string Shown(params GameObject[] row) => Environment_Scene.Read(row);
 
     protected static int Spawned(string name) => Scene.Objects.Count(o => o.name == name);
 
