@@ -21,6 +21,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Invocation> invokes = new List<Invocation>();
         private static readonly List<(Object obj, float at)> destroys = new List<(Object, float)>();
+        private static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         private const BindingFlags AnyInstance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         public static IReadOnlyList<GameObject> Objects => objects;
@@ -131,15 +132,15 @@ namespace UnityEngine
 
         private static bool Runs(MonoBehaviour b) => b.enabled && b.gameObject != null && b.gameObject.activeInHierarchy;
 
+        /// <summary>The script's own method of that name, looked up once per type and name.</summary>
         internal static MethodInfo Find(Type type, string name)
         {
-            for (var t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
-            {
-                var m = t.GetMethods(AnyInstance | BindingFlags.DeclaredOnly).FirstOrDefault(x => x.Name == name && x.GetParameters().Length <= 1);
-                if (m != null)
-                    return m;
-            }
-            return null;
+            if (methods.TryGetValue((type, name), out var found))
+                return found;
+            MethodInfo m = null;
+            for (var t = type; m == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+                m = t.GetMethods(AnyInstance | BindingFlags.DeclaredOnly).FirstOrDefault(x => x.Name == name && x.GetParameters().Length <= 1);
+            return methods[(type, name)] = m;
         }
 
         internal static void Call(Component c, string name, object arg = null)
