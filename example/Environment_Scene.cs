@@ -81,7 +81,6 @@ public static class Environment_Scene
         var ui = Scene.Wire(Scene.Plain("UI", "UI").AddComponent<UI_Animate>());
         ui.Open_Speed = 2;
         Scene.Plain("Horn trigger", "Ambulance_Warn").AddComponent<Ambulance_Horn_Warn>();
-        GameObject.FindWithTag("Restart").AddComponent<BoxCollider>();
 
         var car = Scene.Plain("Ambulance", "Ambulance");
         car.AddComponent<Rigidbody>();

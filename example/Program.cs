@@ -1,6 +1,7 @@
 // The start: plays one task of the game in the Unity stand-in, as a player would. It builds the
 // environment scene, runs frames at a fixed step, drives until the task's distance, then touches
-// Next_Task on the result screen. Progress is saved, so a second run starts at the next task.
+// Next_Task on the result screen. Progress is saved, so a second run starts at the next task, and
+// a run after the fifth task plays the first one again.
 using System;
 using UnityEngine;
 
@@ -12,12 +13,6 @@ public static class Program
     {
         var car = Environment_Scene.Build(new[] { 150, 200, 250, 300, 350 }, new[] { 40, 45, 50, 55, 60 });
         Environment_Scene.Lay_Coins(60, 1000, 15);
-        int saved = PlayerPrefs.GetInt(PlayerPrefs.GetInt("Current_Level", 1) + "_Tasks_Completed", 0);
-        if (saved >= 5)
-        {
-            Console.WriteLine("All five tasks of this environment are done; delete " + PlayerPrefs.FilePath + " to start over.");
-            return 0;
-        }
         Environment_Scene.Drive(car, Step);
         Console.WriteLine($"Task {car.Current_Task + 1}: drive {car.Task_Distance} in {car.Task_Time} s");
 

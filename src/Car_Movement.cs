@@ -668,10 +668,12 @@ public class Car_Movement : MonoBehaviour
     /// </summary>
     public virtual void Set_Task()
     {
+        // The saved tasks-completed count doubles as the index of the next task; once it reaches
+        // the length of the Distance and Duration arrays, the tasks start over at the first one.
+        // The allowed time gets 10 extra seconds over the table value.
         Current_Task = Tasks_Completed;
-        // The saved tasks-completed count doubles as the index of the next task. It must be below
-        // the length of the Distance and Duration arrays, or this lookup throws. The allowed time
-        // gets 10 extra seconds over the table value.
+        if (Current_Task >= Task_Length)
+            Current_Task = 0;
         Task_Distance = TS.Distance[Current_Task];
         Task_Time = TS.Duration[Current_Task] + 10;
         TS.Task_Distance = TS.Distance[Current_Task];
@@ -734,8 +736,8 @@ public class Car_Movement : MonoBehaviour
                         Settings_Menu_Object.SetActive(false);
                     else if (h.collider.gameObject.tag == "Button_Music")
                     {
-                        // As in Menu_Main, the shown texture is the current state.
-                        if (Button_Data_Music.renderer.material.mainTexture == Tex_Data_Music_ON)
+                        // As in Menu_Main, the saved setting is the current state.
+                        if (PlayerPrefs.GetInt("Music_Status") == 1)
                         {
                             Button_Data_Music.renderer.material.mainTexture = Tex_Data_Music_OFF;
                             PlayerPrefs.SetInt("Music_Status", 0);
@@ -1159,8 +1161,8 @@ public class Car_Movement : MonoBehaviour
         PlayerPrefs.SetInt(RuntimeServices.op_Addition(Current_Environment, "_Total_Distance"), Total_Distance);
         PlayerPrefs.SetInt(RuntimeServices.op_Addition(Current_Environment, "_High_Score"), High_Score);
         // Task index 0 always records one completed task, otherwise the stored count goes up by
-        // one. Start reads this count back as the next task's index into TS.Distance and
-        // TS.Duration, so it must stay below Task_Length.
+        // one. Set_Task reads this count back as the next task's index into TS.Distance and
+        // TS.Duration, going back to 0 once it reaches Task_Length.
         if (Current_Task == 0)
             Tasks_Completed = 1;
         else

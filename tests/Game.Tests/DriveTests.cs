@@ -98,6 +98,7 @@ public class DriveTests : SceneTest
     public void Settings_toggles_are_saved_and_menu_buttons_load_their_scenes()
     {
         PlayerPrefs.SetInt("Current_Level", 3);
+        PlayerPrefs.SetInt("Music_Status", 1);
         var car = Car(new[] { 500 });
         Environment_Scene.Tap(car, "Button_Sound");
         Assert.Equal(1, PlayerPrefs.GetInt("Sound_Status"));
@@ -105,6 +106,8 @@ public class DriveTests : SceneTest
         Environment_Scene.Tap(car, "Button_Sound");
         Assert.Equal(0, PlayerPrefs.GetInt("Sound_Status"));
         Assert.Equal(0f, AudioListener.volume);
+        Environment_Scene.Tap(car, "Button_Music");
+        Assert.Equal(0, PlayerPrefs.GetInt("Music_Status"));
         Environment_Scene.Tap(car, "Button_Music");
         Assert.Equal(1, PlayerPrefs.GetInt("Music_Status"));
         Assert.Same(car.Tex_Data_Music_ON, car.Button_Data_Music.renderer.material.mainTexture);
@@ -134,7 +137,7 @@ public class DriveTests : SceneTest
     }
 
     [Fact]
-    public void Next_Task_loads_the_next_distance_and_starts_it()
+    public void Next_Task_loads_the_next_distance_and_after_the_last_task_the_first()
     {
         var car = Car(new[] { 60, 80 });
         Drive(car, 60, () => car.Task_Completed.activeSelf);
@@ -148,6 +151,9 @@ public class DriveTests : SceneTest
         Drive(car, 60, () => car.Task_Completed.activeSelf);
         Assert.Equal(2, PlayerPrefs.GetInt("1_Tasks_Completed"));
         Assert.Equal(140, PlayerPrefs.GetInt("1_Total_Distance"));
+        Drive(car, 1);
+        Environment_Scene.Tap(car, "Next_Task");
+        Assert.Equal(60, car.Task_Distance);
     }
 
     [Fact]
