@@ -526,10 +526,9 @@ public virtual  void Make_IN()
 
 
 
-		// Bars are scaled as stat/100 on z, so a stat of 75 gives a depth scale of 0.75. The level
-		// 1 branch runs only while nothing is owned. Otherwise Current_Cost keeps its previous
-		// value, which Buy_Upgrade sets to 0.
-		if(Showing_Level<=1 && Current_Level<1)
+		// Bars are scaled as stat/100 on z, so a stat of 75 gives a depth scale of 0.75. Levels 0
+		// and 1 both show the level 1 bars and cost.
+		if(Showing_Level<=1)
 		{
 			Bar_Engine	.localScale	=new Vector3(Bar_Engine.localScale.x,Bar_Engine.localScale.y,Value_Engine_1[Current_Ambulance]/100);
 			Bar_Power	.localScale	=new Vector3(Bar_Power.localScale.x,Bar_Power.localScale.y,Value_Power_1[Current_Ambulance]/100);
@@ -636,7 +635,7 @@ public virtual  void Make_IN()
 		else
 			PlayerPrefs.SetInt(Ambulance_Level_Name,Showing_Level);
 
-		Current_Levels[Current_Ambulance]=Showing_Level;
+		Current_Levels[Current_Ambulance]=PlayerPrefs.GetInt(Ambulance_Level_Name);
 		Image_Lock.SetActive(false);
 		Final_Select.SetActive(true);
 		Clear_Values();
@@ -648,7 +647,7 @@ public virtual  void Make_IN()
 		Calculate_Total_Coins();
 		Current_Cost=0;
 
-		Current_Level=Showing_Level;
+		Current_Level=Current_Levels[Current_Ambulance];
 		}
 			}
 	}

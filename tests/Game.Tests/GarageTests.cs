@@ -97,17 +97,28 @@ public class GarageTests : SceneTest
     }
 
     [Fact]
-    public void Garage_keeps_each_ambulances_saved_level_and_wraps_round()
+    public void Garage_keeps_each_ambulances_level_bought_or_saved_and_wraps_round()
     {
-        var garage = Garage(0, 1, 2);
+        var garage = Garage(3000, 1, 2);
         Assert.Equal(new[] { 1, 2, 0 }, garage.Current_Levels);
         Tap(left);
         Scene.Run(2);
         Assert.Equal("Ambulance 2", Shown_Car().name);
         Assert.True(garage.Image_Lock.activeSelf);
+        Tap(buy);
+        Assert.Equal((1, 1000), (PlayerPrefs.GetInt("Ambulance_2_Level"), PlayerPrefs.GetInt("Total_Coins")));
         Tap(left);
         Scene.Run(2);
         Assert.Equal("Ambulance 1", Shown_Car().name);
+        Assert.True(garage.Final_Select.activeSelf);
+        Assert.False(garage.Image_Lock.activeSelf);
+        Assert.Equal(0.5f, garage.Bar_Power.localScale.z);
+        Tap(left);
+        Scene.Run(2);
+        Assert.Equal(0.1f, garage.Bar_Power.localScale.z);
+        Tap(left);
+        Scene.Run(2);
+        Assert.Equal("Ambulance 2", Shown_Car().name);
         Assert.True(garage.Final_Select.activeSelf);
         Assert.False(garage.Image_Lock.activeSelf);
     }
