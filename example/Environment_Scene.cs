@@ -126,10 +126,9 @@ public static class Environment_Scene
             wheel.rpm = speed * 3.14f * 1.1f / wheel.radius;
         Vector3 p = car.transform.position;
         car.transform.position = new Vector3(p.x, p.y, p.z + speed / 3.6f * dt);
-        var collector = GameObject.FindWithTag("Coin_Object");
         foreach (var coin in Scene.Objects.Where(o => o.activeInHierarchy && o.tag == "Coin").ToList())
-            if (coin.transform.position.z <= car.transform.position.z && collector != null)
-                collector.SendMessage("OnTriggerEnter", coin.GetComponent<Collider>());
+            if (coin.transform.position.z <= car.transform.position.z)
+                car.Coin_Collider_Obj.SendMessage("OnTriggerEnter", coin.GetComponent<Collider>());
     }
 
     /// <summary>Coins on the road every few metres ahead of the start.</summary>
