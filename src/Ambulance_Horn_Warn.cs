@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 [System.Serializable]
@@ -12,6 +13,8 @@ public class Ambulance_Horn_Warn : MonoBehaviour {
 	public RaycastHit H;
 	
 	public int i;
+	// The warned cars in the order their turns were invoked, so each delayed turn reaches its own car.
+	public Queue<Car_Movement_Traffic> Turns = new Queue<Car_Movement_Traffic>();
 	
 	/// <summary>
 	/// Enter and Stay both record the latest traffic car, so the horn acts on whichever one
@@ -71,12 +74,14 @@ public class Ambulance_Horn_Warn : MonoBehaviour {
 					// for one lane step.
 					Script.New_Pos_X = Obj1.transform.position.x + 3.2f;
 					// The indicator is set at once, and the turn starts 0.1 s later.
+					Turns.Enqueue(Script);
 					Invoke("Turn_Right",0.1f);
 				}
 				else if(Script.Allow_Left == 1)
 				{
 					Script.Indicator_Left = 1;
 					Script.New_Pos_X = Obj1.transform.position.x - 3.2f;
+					Turns.Enqueue(Script);
 					Invoke("Turn_Left",0.1f);
 				}
 				else
@@ -87,11 +92,11 @@ public class Ambulance_Horn_Warn : MonoBehaviour {
 	
 	void Turn_Left()
 	{
-		Script.Turning_Left = 1;
+		Turns.Dequeue().Turning_Left = 1;
 	}
 	
 	void Turn_Right()
 	{
-		Script.Turning_Right = 1;
+		Turns.Dequeue().Turning_Right = 1;
 	}
 }

@@ -20,14 +20,14 @@ public class Base_Drop_Animation : MonoBehaviour
 	{
 		if (Allow == 1)
 		{
-			// Rotation stops once z is 2 or less; the snap below then handles the last degree.
+			// Rotation stops once z is 2 or less; the snap below then handles the last degrees.
 			if (transform.localEulerAngles.z > 2)
 			{
 				transform.Rotate(0f, 0f, Drop_Speed * Time.deltaTime);
 			}
-			// Z at or below 1 counts as landed: enable car selection and set z to exactly 0. Allow
+			// Z at or below 2 counts as landed: enable car selection and set z to exactly 0. Allow
 			// is never cleared here, so this runs again every frame.
-			if (!(transform.localEulerAngles.z > 1))
+			if (!(transform.localEulerAngles.z > 2))
 			{
 				((Car_Drop_Selection)Camera.main.GetComponent(typeof(Car_Drop_Selection))).enabled = true;
 				int num4 = 0;

@@ -115,7 +115,8 @@ public class Menu_Main : MonoBehaviour
 		}
 		else
 		{
-			AudioListener.volume=0;
+			// Music off stops the camera's music only; the listener stays on for the other sounds.
+			AudioListener.volume=1;
 			Camera.main.audio.Stop();
 			Value_Music.renderer.material.mainTexture=Data_Music_OFF;
 		}
@@ -326,10 +327,9 @@ public class Menu_Main : MonoBehaviour
 						if(Value_Music.renderer.material.mainTexture==Data_Music_ON)
 						{
 							Value_Music.renderer.material.mainTexture=Data_Music_OFF;
-							AudioListener.volume=0;
-							// Music is muted both by stopping the camera's audio source and by
-							// zeroing the global listener volume, which also silences every other
-							// sound.
+							AudioListener.volume=1;
+							// Music is muted by stopping the camera's audio source; the global
+							// listener stays on, so every other sound keeps playing.
 							Camera.main.audio.Stop();
 							PlayerPrefs.SetInt("Music_Status",0);
 						}

@@ -48,8 +48,8 @@ public class GarageTests : SceneTest
         final = Button("Final", 60);
         bonus = Button("Tips_Bonus", 70);
         var landing = new GameObject("Base");
-        landing.transform.eulerAngles = new Vector3(0, 0, 340);
-        landing.AddComponent<Base_Drop_Animation>().Drop_Speed = 20;
+        landing.transform.eulerAngles = new Vector3(0, 0, 22);
+        landing.AddComponent<Base_Drop_Animation>().Drop_Speed = -20;
         var dust = Scene.Wire(new GameObject("Dust trigger").AddComponent<Garage_Dust_Starter>());
         dust.Dust_Smoke = dust.gameObject.AddComponent<ParticleSystem>();
         dust.SendMessage("OnTriggerEnter", Ambulance());

@@ -22,6 +22,7 @@ public class MenuTests : SceneTest
     public void J2_Main_menu_opens_the_level_picker_and_loads_an_environment()
     {
         var menu = Menu();
+        Assert.Equal(1f, AudioListener.volume);
         Tap(Button("Button_Quick_Play", 40));
         Assert.True(menu.Plane_Levels_Obj.activeSelf && menu.Plane_Close.activeSelf);
         Assert.False(menu.Plane_Menu_Main.activeSelf);
@@ -50,7 +51,7 @@ public class MenuTests : SceneTest
         Assert.Same(menu.Data_Sound_OFF, menu.Value_Sound.renderer.material.mainTexture);
         Assert.Same(menu.Data_Controls_Touch, menu.Value_Controls.renderer.material.mainTexture);
         Assert.False(menu.camera.audio.isPlaying);
-        Assert.Equal(0f, AudioListener.volume);
+        Assert.Equal(1f, AudioListener.volume);
         Reload();
         Assert.Equal((0, 0, "Touch"), (PlayerPrefs.GetInt("Music_Status", 1), PlayerPrefs.GetInt("Sound_Status", 1), PlayerPrefs.GetString("Input_Status")));
         Tap(menu.Plane_Music, menu.Plane_Sound, menu.Plane_Controls);

@@ -223,6 +223,15 @@ public class TrafficTests : SceneTest
         Assert.Equal(15, boxed.Max_Speed);
         horn.SendMessage("OnTriggerExit", boxed.GetComponent<BoxCollider>());
         Assert.Equal(0, horn.Warn);
+        var warned = Traffic_Car(1);
+        var next = Traffic_Car(1);
+        warned.enabled = next.enabled = false;
+        warned.Allow_Right = next.Allow_Right = 1;
+        horn.SendMessage("OnTriggerEnter", warned.GetComponent<BoxCollider>());
+        Scene.Frame(0.02f);
+        horn.SendMessage("OnTriggerStay", next.GetComponent<BoxCollider>());
+        Scene.Run(0.2f);
+        Assert.Equal((1, 1), (warned.Turning_Right, next.Turning_Right));
     }
 
     [Fact]
