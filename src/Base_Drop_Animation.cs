@@ -30,10 +30,8 @@ public class Base_Drop_Animation : MonoBehaviour
 			if (!(transform.localEulerAngles.z > 2))
 			{
 				((Car_Drop_Selection)Camera.main.GetComponent(typeof(Car_Drop_Selection))).enabled = true;
-				int num4 = 0;
 				Vector3 localEulerAngles = transform.localEulerAngles;
-				float num3;
-				localEulerAngles.z = num3 = num4;
+				localEulerAngles.z = 0;
 				transform.localEulerAngles = localEulerAngles;
 			}
 		}

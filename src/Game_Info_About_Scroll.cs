@@ -20,10 +20,8 @@ public class Game_Info_About_Scroll : MonoBehaviour
 	{
 		// Each time this starts, the panel returns to the top at y = 0.
 		IsTouching = 0;
-		int Reset_Move = 0;
 		Vector3 pos = transform.position;
-		float num;
-		pos.y = num = Reset_Move;
+		pos.y = 0;
 		transform.position = pos;
 	}
 
@@ -69,39 +67,31 @@ public class Game_Info_About_Scroll : MonoBehaviour
 			{
 				if (!(transform.position.y >= 5.7f))
 				{
-					float num2 = transform.position.y + Scroll_Speed * Time.deltaTime;
 					Vector3 position = transform.position;
-					float num;
-					position.y = num = num2;
+					position.y = transform.position.y + Scroll_Speed * Time.deltaTime;
 					transform.position = position;
 				}
 			}
 			else if (!(Input.GetTouch(0).position.y >= Touch_Old) && !(transform.position.y <= 0))
 			{
-				float num3 = transform.position.y - Scroll_Speed * Time.deltaTime;
-				Vector3 position2 = transform.position;
-				float num;
-				position2.y = num = num3;
-				transform.position = position2;
+				Vector3 position = transform.position;
+				position.y = transform.position.y - Scroll_Speed * Time.deltaTime;
+				transform.position = position;
 			}
 		}
 		// Clamp to 0..5.7 after moving, because one frame's step can overshoot either limit; e.g.
 		// at 5.6 with a 0.2 step the panel reaches 5.8 and is pulled back to 5.7.
 		if (!(transform.position.y <= 5.7f))
 		{
-			float FP_Y = 5.7f;
-			Vector3 position3 = transform.position;
-			float num;
-			position3.y = num = FP_Y;
-			transform.position = position3;
+			Vector3 position = transform.position;
+			position.y = 5.7f;
+			transform.position = position;
 		}
 		else if (!(transform.position.y >= 0))
 		{
-			int Reset_Move = 0;
-			Vector3 position4 = transform.position;
-			float num;
-			position4.y = num = Reset_Move;
-			transform.position = position4;
+			Vector3 position = transform.position;
+			position.y = 0;
+			transform.position = position;
 		}
 	}
 

@@ -20,10 +20,8 @@ public class Game_Info_Help_Scroll : MonoBehaviour
 	{
 		// Each time this starts, the panel returns to the top at y = 0.
 		IsTouching = 0;
-		int Reset_Move = 0;
 		Vector3 pos = transform.position;
-		float num;
-		pos.y = num = Reset_Move;
+		pos.y = 0;
 		transform.position = pos;
 	}
 
@@ -86,39 +84,31 @@ public class Game_Info_Help_Scroll : MonoBehaviour
 			{
 				if (!(transform.position.y >= 17.4f))
 				{
-					float num2 = transform.position.y + Scroll_Speed * Time.deltaTime;
 					Vector3 position = transform.position;
-					float num;
-					position.y = num = num2;
+					position.y = transform.position.y + Scroll_Speed * Time.deltaTime;
 					transform.position = position;
 				}
 			}
 			else if (!(Input.GetTouch(0).position.y >= Touch_Old) && !(transform.position.y <= 0))
 			{
-				float num3 = transform.position.y - Scroll_Speed * Time.deltaTime;
-				Vector3 position2 = transform.position;
-				float num;
-				position2.y = num = num3;
-				transform.position = position2;
+				Vector3 position = transform.position;
+				position.y = transform.position.y - Scroll_Speed * Time.deltaTime;
+				transform.position = position;
 			}
 		}
 		// Clamp to 0..17.4 after moving, since a step can pass either limit; e.g. 17.3 plus a 0.3
 		// step gives 17.6, which is set back to 17.4.
 		if (!(transform.position.y <= 17.4f))
 		{
-			float FP_Y = 17.4f;
-			Vector3 position3 = transform.position;
-			float num;
-			position3.y = num = FP_Y;
-			transform.position = position3;
+			Vector3 position = transform.position;
+			position.y = 17.4f;
+			transform.position = position;
 		}
 		else if (!(transform.position.y >= 0))
 		{
-			int Reset_Move = 0;
-			Vector3 position4 = transform.position;
-			float num;
-			position4.y = num = Reset_Move;
-			transform.position = position4;
+			Vector3 position = transform.position;
+			position.y = 0;
+			transform.position = position;
 		}
 	}
 
