@@ -25,9 +25,8 @@ public class Ambulance_Score_Animation : MonoBehaviour {
 		Script_2.Speed = 20;
 		
 		// The vehicle starts off screen at x = -15 and drives in toward 0.
-		int x = -15;
 		Vector3 Pos = transform.localPosition;
-		Pos.x = x;
+		Pos.x = -15;
 		transform.localPosition = Pos;
 		Go_Back = 0;
 		Dir = 0;
@@ -40,9 +39,8 @@ public class Ambulance_Score_Animation : MonoBehaviour {
 	if(compansate == 0)	{
 		if(transform.localPosition.x > 0)
 		{
-			int x = 0;
 			Vector3 Pos = transform.localPosition;
-			Pos.x = x;
+			Pos.x = 0;
 			transform.localPosition = Pos;
 			compansate  = 1;
 		}
@@ -52,9 +50,8 @@ public class Ambulance_Score_Animation : MonoBehaviour {
 		// -17: the UI goes back to -16 and the background tilt to its rest angle.
 		if(transform.localPosition.x >= 15)
 		{
-			int x = -17;
 			Vector3 Pos = transform.localPosition;
-			Pos.x = x;
+			Pos.x = -17;
 			transform.localPosition = Pos;
 			Script_1.Speed = 20;
 			Script_2.Speed = 20;
@@ -65,13 +62,11 @@ public class Ambulance_Score_Animation : MonoBehaviour {
 			Dir = 2;
 			Score_UI_Transition Manager = (Score_UI_Transition) UI.GetComponent(typeof(Score_UI_Transition));
 			Manager.DoNot_Animate();
-			int x1 = -16;
 			Vector3 UI_Pos = UI.transform.localPosition;
-			UI_Pos.x = x1;
+			UI_Pos.x = -16;
 			UI.transform.localPosition = UI_Pos;
-			float x2 = 352.8927f;
 			Vector3 Rot = BG.transform.localEulerAngles;
-			Rot.z = x2;
+			Rot.z = 352.8927f;
 			BG.transform.localEulerAngles = Rot;
 		}
 		
@@ -107,7 +102,7 @@ public class Ambulance_Score_Animation : MonoBehaviour {
 			if(transform.localPosition.x >= 0)
 			{
 				Invoke("stop_wheel",0.05f);
-				Invoke("fun1",0.15f);
+				Invoke("Start_Go_Back",0.15f);
 				if(Called == 0)
 				{
 					Called = 1;
@@ -115,7 +110,7 @@ public class Ambulance_Score_Animation : MonoBehaviour {
 				}
 			}
 			
-			// After fun1 sets Go_Back, the tilt springs back at Suspension_Speed + 2 up to 353.
+			// After Start_Go_Back sets Go_Back, the tilt springs back at Suspension_Speed + 2 up to 353.
 			if(BG.transform.localEulerAngles.z <= 353)
 			if(Go_Back == 1)
 			{
@@ -162,7 +157,7 @@ public class Ambulance_Score_Animation : MonoBehaviour {
 		Script_2.Speed = 0;
 	}
 	
-	void fun1()
+	void Start_Go_Back()
 	{
 		Go_Back = 1;
 	}
