@@ -482,7 +482,7 @@ public class Car_Movement : MonoBehaviour
     /// environment. Every tag listed must exist in the scene, because each found object is used
     /// right away and a missing one ends Start with a null reference.
     /// </summary>
-    public new virtual void Start()
+    public virtual void Start()
     {
         AdMob_Full_Ads.SetActive(false);
         Move_Left = 0;
@@ -506,7 +506,7 @@ public class Car_Movement : MonoBehaviour
 
         // Unfreezes traffic vehicles that Pause_Game may have left kinematic.
         n = 0;
-        for (; n < ((Array)Vehicles).Length; n++)
+        for (; n < Vehicles.Length; n++)
             Vehicles[n].rigidbody.isKinematic = false;
         Started = 0;
         Auto_Brakes = 0;
@@ -600,8 +600,7 @@ public class Car_Movement : MonoBehaviour
         Max_Speed_old = Max_Speed;
         TS = (Tasks_Calculation) Task_Object.GetComponent(typeof(Tasks_Calculation));
         Coin_Script = (Coin_Collection) Coin_Collider_Obj.GetComponent(typeof(Coin_Collection));
-        Task_Length = ((Array) ((Tasks_Calculation) Task_Object.GetComponent(typeof(Tasks_Calculation))).Distance)
-            .Length;
+        Task_Length = TS.Distance.Length;
         miles = 0f;
         steer = 0f;
         Allow_Left = 1;
@@ -725,7 +724,7 @@ public class Car_Movement : MonoBehaviour
                         UI.SetActive(true);
                         rigidbody.isKinematic = false;
                         n = 0;
-                        for (; n < ((Array)Vehicles).Length; n++)
+                        for (; n < Vehicles.Length; n++)
                             Vehicles[n].rigidbody.isKinematic = false;
                         Horn_Obj.SetActive(true);
                         Pause_Button.SetActive(true);
@@ -906,7 +905,7 @@ public class Car_Movement : MonoBehaviour
     /// environment's keys are cleared. The daily task status is set to 1, which Task_Success treats
     /// as an open daily task.
     /// </summary>
-    public new virtual void Reset_Score()
+    public virtual void Reset_Score()
     {
         PlayerPrefs.SetInt("Total_Coins", 0);
         PlayerPrefs.SetInt(RuntimeServices.op_Addition(Current_Environment, "_Total_Distance"), 0);
@@ -936,7 +935,7 @@ public class Car_Movement : MonoBehaviour
     /// Called by Invoke one second after Start. It chains the timed intro: the mission-started
     /// banner at 1.3 s, then the UI and camera at 5 s.
     /// </summary>
-    public new virtual void Apply_Torque()
+    public virtual void Apply_Torque()
     {
         if (Siren_Type == 1)
             Siren_Sound_1.audio.Play();
@@ -1066,7 +1065,7 @@ public class Car_Movement : MonoBehaviour
         Pause_Obj.SetActive(true);
         rigidbody.isKinematic = true;
         n = 0;
-        for (; n < ((Array)Vehicles).Length; n++)
+        for (; n < Vehicles.Length; n++)
             Vehicles[n].rigidbody.isKinematic = true;
         Horn_Obj.SetActive(false);
         Pause_Button.SetActive(false);
@@ -1474,7 +1473,7 @@ public class Car_Movement : MonoBehaviour
         V_Coins_01 = Coin_Script.Coins / 100 % 10;
     }
 
-    public new virtual void Main()
+    public virtual void Main()
     {
     }
 }
