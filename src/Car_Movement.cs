@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -653,9 +652,9 @@ public class Car_Movement : MonoBehaviour
         Current_Environment = PlayerPrefs.GetInt("Current_Level", 1);
         // Progress keys are prefixed with the environment number, such as "1_High_Score", so each
         // environment keeps its own totals.
-        Total_Distance = PlayerPrefs.GetInt(RuntimeServices.op_Addition(Current_Environment, "_Total_Distance"), 0);
-        High_Score = PlayerPrefs.GetInt(RuntimeServices.op_Addition(Current_Environment, "_High_Score"), 0);
-        Tasks_Completed = PlayerPrefs.GetInt(RuntimeServices.op_Addition(Current_Environment, "_Tasks_Completed"), 0);
+        Total_Distance = PlayerPrefs.GetInt(Current_Environment + "_Total_Distance", 0);
+        High_Score = PlayerPrefs.GetInt(Current_Environment + "_High_Score", 0);
+        Tasks_Completed = PlayerPrefs.GetInt(Current_Environment + "_Tasks_Completed", 0);
         Set_Task();
         Petrol_Level = PlayerPrefs.GetInt("Petrol_Level", 0);
         BC = (BoxCollider) gameObject.GetComponent(typeof(BoxCollider));
@@ -908,9 +907,9 @@ public class Car_Movement : MonoBehaviour
     public virtual void Reset_Score()
     {
         PlayerPrefs.SetInt("Total_Coins", 0);
-        PlayerPrefs.SetInt(RuntimeServices.op_Addition(Current_Environment, "_Total_Distance"), 0);
-        PlayerPrefs.SetInt(RuntimeServices.op_Addition(Current_Environment, "_High_Score"), 0);
-        PlayerPrefs.SetInt(RuntimeServices.op_Addition(Current_Environment, "_Tasks_Completed"), 0);
+        PlayerPrefs.SetInt(Current_Environment + "_Total_Distance", 0);
+        PlayerPrefs.SetInt(Current_Environment + "_High_Score", 0);
+        PlayerPrefs.SetInt(Current_Environment + "_Tasks_Completed", 0);
         PlayerPrefs.SetInt("Petrol_Level", 0);
         PlayerPrefs.SetInt("Booster_Level", 0);
         PlayerPrefs.SetInt("SS_Score", 0);
@@ -1112,9 +1111,9 @@ public class Car_Movement : MonoBehaviour
         else if (Current_Distance >= 2500 && Current_Distance < 3000)
             Total_Coins += 1500;
         else if (Current_Distance >= 3000 &&
-                 PlayerPrefs.GetInt(RuntimeServices.op_Addition("High_Coins_Taken_", Current_Environment), 0) == 0)
+                 PlayerPrefs.GetInt("High_Coins_Taken_" + Current_Environment, 0) == 0)
         {
-            PlayerPrefs.SetInt(RuntimeServices.op_Addition("High_Coins_Taken_", Current_Environment), 1);
+            PlayerPrefs.SetInt("High_Coins_Taken_" + Current_Environment, 1);
             PlayerPrefs.Save();
             Total_Coins += 2000;
         }
@@ -1130,9 +1129,9 @@ public class Car_Movement : MonoBehaviour
         else if (Total_Distance >= 45000 && Total_Distance < 65000)
             Total_Coins += 3000;
         else if (Total_Distance >= 65000 &&
-                 PlayerPrefs.GetInt(RuntimeServices.op_Addition("High_Total_Taken_", Current_Environment), 0) == 0)
+                 PlayerPrefs.GetInt("High_Total_Taken_" + Current_Environment, 0) == 0)
         {
-            PlayerPrefs.SetInt(RuntimeServices.op_Addition("High_Total_Taken_", Current_Environment), 1);
+            PlayerPrefs.SetInt("High_Total_Taken_" + Current_Environment, 1);
             PlayerPrefs.Save();
             Total_Coins += 6000;
         }
@@ -1157,8 +1156,8 @@ public class Car_Movement : MonoBehaviour
         if (Total_Coins > 99999)
             Total_Coins = 99999;
         PlayerPrefs.SetInt("Total_Coins", Total_Coins);
-        PlayerPrefs.SetInt(RuntimeServices.op_Addition(Current_Environment, "_Total_Distance"), Total_Distance);
-        PlayerPrefs.SetInt(RuntimeServices.op_Addition(Current_Environment, "_High_Score"), High_Score);
+        PlayerPrefs.SetInt(Current_Environment + "_Total_Distance", Total_Distance);
+        PlayerPrefs.SetInt(Current_Environment + "_High_Score", High_Score);
         // Task index 0 always records one completed task, otherwise the stored count goes up by
         // one. Set_Task reads this count back as the next task's index into TS.Distance and
         // TS.Duration, going back to 0 once it reaches Task_Length.
@@ -1166,7 +1165,7 @@ public class Car_Movement : MonoBehaviour
             Tasks_Completed = 1;
         else
             Tasks_Completed++;
-        PlayerPrefs.SetInt(RuntimeServices.op_Addition(Current_Environment, "_Tasks_Completed"), Tasks_Completed);
+        PlayerPrefs.SetInt(Current_Environment + "_Tasks_Completed", Tasks_Completed);
         PlayerPrefs.Save();
         // Must run after every total has been updated and saved, because it builds the digit
         // meshes from those fields.

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Fills the per-level text rows and distance rows from PlayerPrefs, then shows the coin total on
@@ -84,22 +83,22 @@ public class Coins_Count_Texts : UnityEngine.MonoBehaviour
 		while (i <= 4)
 		{
 			// Joining the int and the suffix builds keys such as "3_Tasks_Completed".
-			Total_Levels = Total_Levels + UnityEngine.PlayerPrefs.GetInt(RuntimeServices.op_Addition(i, "_Tasks_Completed"), 0);
+			Total_Levels = Total_Levels + UnityEngine.PlayerPrefs.GetInt(i + "_Tasks_Completed", 0);
 			i++;
 		}
 		// The fifth text row also reads level 8, so the sum and the rows cover the same five
 		// levels.
 		Total_Levels = Total_Levels + UnityEngine.PlayerPrefs.GetInt("8_Tasks_Completed", 0);
-		((UnityEngine.TextMesh)Text_1.GetComponent(typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level [ ", UnityEngine.PlayerPrefs.GetInt("1_Tasks_Completed", 0).ToString()), " ]");
-		((UnityEngine.TextMesh)Text_2.GetComponent(typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level [ ", UnityEngine.PlayerPrefs.GetInt("2_Tasks_Completed", 0).ToString()), " ]");
-		((UnityEngine.TextMesh)Text_3.GetComponent(typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level [ ", UnityEngine.PlayerPrefs.GetInt("3_Tasks_Completed", 0).ToString()), " ]");
-		((UnityEngine.TextMesh)Text_4.GetComponent(typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level [ ", UnityEngine.PlayerPrefs.GetInt("4_Tasks_Completed", 0).ToString()), " ]");
-		((UnityEngine.TextMesh)Text_5.GetComponent(typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Level [ ", UnityEngine.PlayerPrefs.GetInt("8_Tasks_Completed", 0).ToString()), " ]");
-		((UnityEngine.TextMesh)Total_1.GetComponent(typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("[ ", UnityEngine.PlayerPrefs.GetInt("1_Total_Distance", 0).ToString()), " ]");
-		((UnityEngine.TextMesh)Total_2.GetComponent(typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("[ ", UnityEngine.PlayerPrefs.GetInt("2_Total_Distance", 0).ToString()), " ]");
-		((UnityEngine.TextMesh)Total_3.GetComponent(typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("[ ", UnityEngine.PlayerPrefs.GetInt("3_Total_Distance", 0).ToString()), " ]");
-		((UnityEngine.TextMesh)Total_4.GetComponent(typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("[ ", UnityEngine.PlayerPrefs.GetInt("4_Total_Distance", 0).ToString()), " ]");
-		((UnityEngine.TextMesh)Total_5.GetComponent(typeof(UnityEngine.TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("[ ", UnityEngine.PlayerPrefs.GetInt("8_Total_Distance", 0).ToString()), " ]");
+		((UnityEngine.TextMesh)Text_1.GetComponent(typeof(UnityEngine.TextMesh))).text = "Level [ " + UnityEngine.PlayerPrefs.GetInt("1_Tasks_Completed", 0).ToString() + " ]";
+		((UnityEngine.TextMesh)Text_2.GetComponent(typeof(UnityEngine.TextMesh))).text = "Level [ " + UnityEngine.PlayerPrefs.GetInt("2_Tasks_Completed", 0).ToString() + " ]";
+		((UnityEngine.TextMesh)Text_3.GetComponent(typeof(UnityEngine.TextMesh))).text = "Level [ " + UnityEngine.PlayerPrefs.GetInt("3_Tasks_Completed", 0).ToString() + " ]";
+		((UnityEngine.TextMesh)Text_4.GetComponent(typeof(UnityEngine.TextMesh))).text = "Level [ " + UnityEngine.PlayerPrefs.GetInt("4_Tasks_Completed", 0).ToString() + " ]";
+		((UnityEngine.TextMesh)Text_5.GetComponent(typeof(UnityEngine.TextMesh))).text = "Level [ " + UnityEngine.PlayerPrefs.GetInt("8_Tasks_Completed", 0).ToString() + " ]";
+		((UnityEngine.TextMesh)Total_1.GetComponent(typeof(UnityEngine.TextMesh))).text = "[ " + UnityEngine.PlayerPrefs.GetInt("1_Total_Distance", 0).ToString() + " ]";
+		((UnityEngine.TextMesh)Total_2.GetComponent(typeof(UnityEngine.TextMesh))).text = "[ " + UnityEngine.PlayerPrefs.GetInt("2_Total_Distance", 0).ToString() + " ]";
+		((UnityEngine.TextMesh)Total_3.GetComponent(typeof(UnityEngine.TextMesh))).text = "[ " + UnityEngine.PlayerPrefs.GetInt("3_Total_Distance", 0).ToString() + " ]";
+		((UnityEngine.TextMesh)Total_4.GetComponent(typeof(UnityEngine.TextMesh))).text = "[ " + UnityEngine.PlayerPrefs.GetInt("4_Total_Distance", 0).ToString() + " ]";
+		((UnityEngine.TextMesh)Total_5.GetComponent(typeof(UnityEngine.TextMesh))).text = "[ " + UnityEngine.PlayerPrefs.GetInt("8_Total_Distance", 0).ToString() + " ]";
 		Total_Coins = UnityEngine.PlayerPrefs.GetInt("Total_Coins");
 		// Calculate_Total_Tasks reads Total_Levels, so it must run after the sum above.
 		Calculate_Total_Coins();
