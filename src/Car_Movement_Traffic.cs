@@ -86,8 +86,7 @@ public class Car_Movement_Traffic  : MonoBehaviour
 		Torque_Selector=UnityEngine.Random.Range ( 0, Torque_Array.Length );
 		Max_Speed_Selector=UnityEngine.Random.Range ( 0, Max_Speed_Array.Length );
 		Torque=Torque_Array[ Torque_Selector ];
-		// Every car gets 5 more than its array entry, e.g. an entry of 20 drives with 30 after
-		// adding... correction: an entry of 20 drives with 25.
+		// Every car gets 5 more than its array entry, e.g. an entry of 20 drives with 25.
 		Torque=Torque+5;
 		Max_Speed=Max_Speed_Array[ Max_Speed_Selector ];
 	}
