@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>J17 to J21: road and coins, the tunnel camera, lights, result animations and small scripts.</summary>
+/// <summary>J17 to J19: road and coins, the tunnel camera and the lights.</summary>
 public class RoadTests : SceneTest
 {
     [Fact]
